@@ -31,6 +31,7 @@ namespace RM
         public MainWindow(Usuario u, string r)
         {
             InitializeComponent();
+            imprimir.IsChecked = Settings.Default.Imprimir;
             montos = new ObservableCollection<int>();
 
             user = u;

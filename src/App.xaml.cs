@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace RM
+{
+    public partial class App : Application
+    {
+    }
+}
