@@ -58,6 +58,8 @@ namespace RM
             itsTimer.Tick += new EventHandler(itsTime);
             itsTimer.Interval = new TimeSpan(0, 1, 0); //cada minuto
             itsTimer.Start();
+            // The timer is stopped when the window closes, so a closed window no longer polls.
+            Closed += (s, ev) => itsTimer.Stop();
 
             DragMove();
         }
@@ -89,7 +91,8 @@ namespace RM
         {
             string banco = "";
             ComboboxItem<string> itembank = (ComboboxItem<string>)Bancos.SelectedItem;
-            banco = itembank.ValueMember;
+            if (itembank != null)
+                banco = itembank.ValueMember;
             string oper = Autorizacion.Text;
             string fech = "";
             // A missing date is reported here, before the other fields are checked. That is why
@@ -421,9 +424,10 @@ namespace RM
                     return;
                 }
                 // The reply is treated as a success only when its first value parses as an Int32
-                // folio. Any other text is shown as the error message.
+                // folio. Any other text is shown as the error message, and a reply with neither
+                // Folio nor Error is shown whole.
                 Array result = xmlToArray(resultado);
-                string mensaje = result.GetValue(0).ToString();
+                string mensaje = result.Length > 0 ? result.GetValue(0).ToString() : resultado;
                 int nu = 0;
                 try
                 {
@@ -435,7 +439,7 @@ namespace RM
                 }
                 catch (FormatException exep)
                 {
-                    MessageBox.Show(result.GetValue(0).ToString(), "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                    MessageBox.Show(mensaje, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
             }
         }
@@ -472,7 +476,11 @@ namespace RM
             var format = new StringFormat();
             format.LineAlignment = StringAlignment.Center; //content is in the center of the printable areea from Y-axis
             format.Alignment = StringAlignment.Center; //content is in the center of the printable areea from X-axis
-            p.PrintPage += (sender1, e1) => e1.Graphics.DrawString(s, new System.Drawing.Font("Segoe UI", 12), new SolidBrush(Color.Black), new RectangleF(0, 0, p.DefaultPageSettings.PrintableArea.Width, p.DefaultPageSettings.PrintableArea.Height), format);
+            p.PrintPage += (sender1, e1) =>
+            {
+                using (var fuente = new System.Drawing.Font("Segoe UI", 12))
+                    e1.Graphics.DrawString(s, fuente, Brushes.Black, new RectangleF(0, 0, p.DefaultPageSettings.PrintableArea.Width, p.DefaultPageSettings.PrintableArea.Height), format);
+            };
             try
             {
                 p.PrinterSettings.PrinterName = GetDefaultPrinter();
@@ -480,7 +488,7 @@ namespace RM
             }
             catch (Exception ex)
             {
-                throw new Exception("Exception Occured While Printing", ex);
+                MessageBox.Show("Error al imprimir el ticket: " + ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
         #endregion
@@ -546,7 +554,7 @@ namespace RM
                 }
 
                 // resultadoVtas stays an empty string after a connection failure. The empty string
-                // then splits into zero entries, which goes to the else branch.
+                // then splits into zero entries, which is shown as no sales.
                 if (resultadoVtas != null)
                 {
                     if (resultadoVtas.Contains("Error") || resultadoVtas.Contains("error"))
@@ -558,11 +566,11 @@ namespace RM
                         string[] delims = new[] { "||" };
                         // Records are separated by "||". The count is reduced by one before
                         // looping, so the last piece is treated as a trailer rather than a sale. A
-                        // single piece means there were no sales.
+                        // single piece, or none, means there were no sales.
                         string[] YA = resultadoVtas.Split(delims, StringSplitOptions.RemoveEmptyEntries);
                         contador = YA.Length;
 
-                        if (contador == 1)
+                        if (contador <= 1)
                         {
                             misVentas.Text = "\nNo se realizaron ventas en la fecha seleccionada.";
                         }
