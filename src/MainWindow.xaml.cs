@@ -107,11 +107,11 @@ namespace RM
                 // example 2014-03-05.
                 fech = Fecha.SelectedDate.Value.ToString("yyyy'-'MM'-'dd");
                 string depo = Deposito.Text;
-                DateTime foo = DateTime.Now.Date;
-                DateTime foo1 = Fecha.SelectedDate.Value;
+                DateTime hoy = DateTime.Now.Date;
+                DateTime fechaDeposito = Fecha.SelectedDate.Value;
                 // Only the date parts are compared. A result greater than zero means the chosen
                 // deposit date is after today, and that is rejected below.
-                int result = DateTime.Compare(foo1, foo);
+                int result = DateTime.Compare(fechaDeposito, hoy);
                 if (banco == "")
                 {
                     MessageBox.Show("Seleccione una entidad Bancaria", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -256,9 +256,9 @@ namespace RM
         /// </summary>
         public List<string> xmlToLista(string resultado)
         {
-            XDocument timestamp = XDocument.Parse(resultado);
+            XDocument documento = XDocument.Parse(resultado);
             List<string> c = new List<string>();
-            c = timestamp.Root.Elements().Select(element => element.Value).ToList();
+            c = documento.Root.Elements().Select(element => element.Value).ToList();
             return c;
         }
 
@@ -270,11 +270,11 @@ namespace RM
         public Array xmlToArray(string resultado)
         {
             Array RArray;
-            XDocument timestamp = XDocument.Parse(resultado);
-            RArray = (from element in timestamp.Root.Elements("Resultado").Elements("Folio") select (string)element).ToArray();
+            XDocument documento = XDocument.Parse(resultado);
+            RArray = (from element in documento.Root.Elements("Resultado").Elements("Folio") select (string)element).ToArray();
             if (RArray.Length == 0)
             {
-                RArray = (from element in timestamp.Root.Elements("Resultado").Elements("Error") select (string)element).ToArray();
+                RArray = (from element in documento.Root.Elements("Resultado").Elements("Error") select (string)element).ToArray();
             }
             return RArray;
         }
@@ -428,11 +428,11 @@ namespace RM
                 // Folio nor Error is shown whole.
                 Array result = xmlToArray(resultado);
                 string mensaje = result.Length > 0 ? result.GetValue(0).ToString() : resultado;
-                int nu = 0;
+                int folio = 0;
                 try
                 {
-                    nu = Convert.ToInt32(mensaje);
-                    MessageBox.Show("GalnoZa \nRecarga realizada con exito \nFolio:" + nu + "\nTelefono: " + telefono.Text + "\nMonto: " + cantidad.Text, "Recarga Exitosa", MessageBoxButton.OK, MessageBoxImage.Information);
+                    folio = Convert.ToInt32(mensaje);
+                    MessageBox.Show("GalnoZa \nRecarga realizada con exito \nFolio:" + folio + "\nTelefono: " + telefono.Text + "\nMonto: " + cantidad.Text, "Recarga Exitosa", MessageBoxButton.OK, MessageBoxImage.Information);
                     if(imprimir.IsChecked==true)
                         PrintTicket(mensaje);
                     clear_Recargar();
@@ -567,8 +567,8 @@ namespace RM
                         // Records are separated by "||". The count is reduced by one before
                         // looping, so the last piece is treated as a trailer rather than a sale. A
                         // single piece, or none, means there were no sales.
-                        string[] YA = resultadoVtas.Split(delims, StringSplitOptions.RemoveEmptyEntries);
-                        contador = YA.Length;
+                        string[] registros = resultadoVtas.Split(delims, StringSplitOptions.RemoveEmptyEntries);
+                        contador = registros.Length;
 
                         if (contador <= 1)
                         {
@@ -578,7 +578,7 @@ namespace RM
                         {
                             string[] delims1 = new[] { "||" };
                             string[] nu = resultadoVtas.Split(delims1, StringSplitOptions.RemoveEmptyEntries);
-                            string f = ""; string c = "";
+                            string linea = ""; string folio = "";
                             double sum = 0.0;
                             contador = contador -1;
                             misVentas.Text = (contador) + " ventas realizadas" + "\n\n";
@@ -588,7 +588,7 @@ namespace RM
                                 // is sent as a single-letter code.
                                 string[] v = nu[x].Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                                 fech = v[0];
-                                c = v[4];
+                                folio = v[4];
                                 string monto = v[1];
                                 string telefono = v[2];
 
@@ -605,10 +605,10 @@ namespace RM
                                 // restored right after, so the loop still visits every record.
                                 x += 1;
 
-                                f = x + "\tFecha: " + fech + "\n\tFolio: " + c + "\n\tMonto: $"
+                                linea = x + "\tFecha: " + fech + "\n\tFolio: " + folio + "\n\tMonto: $"
                                     + monto + "\n\tCompañia: " + carrier + "\n\tTelefono: " + telefono;
                                 x -= 1;
-                                misVentas.Text += f + "\n\n";
+                                misVentas.Text += linea + "\n\n";
                                 sum += System.Convert.ToDouble(monto);
                             }
                             misVentas.Text += " Total: $" + sum;
