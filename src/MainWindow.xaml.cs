@@ -54,7 +54,6 @@ namespace RM
             // A DispatcherTimer raises Tick on the UI thread, so itsTime can write to saldo
             // directly.
             var itsTimer = new DispatcherTimer();
-            itsTimer = new DispatcherTimer();
             itsTimer.Tick += new EventHandler(itsTime);
             itsTimer.Interval = new TimeSpan(0, 1, 0); //cada minuto
             itsTimer.Start();
@@ -81,7 +80,7 @@ namespace RM
                 stringToLista(resultadoBancos);
                 Bancos.SelectedIndex = 0;
             }
-            catch (Exception exep)
+            catch (Exception)
             {
                 MessageBox.Show("Error de conexión!", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
@@ -147,7 +146,7 @@ namespace RM
                         // Tipo is always sent as 0 from this screen.
                         resultado = proxyServiceSaldo.ReportarDep("<Deposito>" + user.username + user.pass + banco + oper + fech + "<Tipo>0</Tipo>" + depo + "</Deposito>");
                     }
-                    catch (Exception exep)
+                    catch (Exception)
                     {
                         MessageBox.Show("Error de conexión!", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                     }
@@ -237,10 +236,10 @@ namespace RM
                 List<string> resultados = xmlToLista(resultado);
                 // The value passed here is a string, so the numeric format pattern has no effect
                 // and the text is used as it was received.
-                saldostring = string.Format("{0:#,###0}", resultados[0].ToString());
+                saldostring = string.Format("{0:#,###0}", resultados[0]);
                 saldostring = "Saldo: $" + saldostring;
             }
-            catch (Exception exep)
+            catch (Exception)
             {
                 MessageBox.Show("Error de conexión!", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
@@ -257,9 +256,7 @@ namespace RM
         public List<string> xmlToLista(string resultado)
         {
             XDocument documento = XDocument.Parse(resultado);
-            List<string> c = new List<string>();
-            c = documento.Root.Elements().Select(element => element.Value).ToList();
-            return c;
+            return documento.Root.Elements().Select(element => element.Value).ToList();
         }
 
         /// <summary>
@@ -369,7 +366,7 @@ namespace RM
             {
 
             }
-            else if (e.Text.ToCharArray()[e.Text.Length - 1] == '.')
+            else if (e.Text[e.Text.Length - 1] == '.')
             {
 
             }
@@ -378,7 +375,7 @@ namespace RM
                 e.Handled = true;
             }
 
-            if ((e.Text.ToCharArray()[e.Text.Length - 1]) == '.' && (((TextBox)sender).Text.IndexOf('.') > -1))
+            if (e.Text[e.Text.Length - 1] == '.' && ((TextBox)sender).Text.IndexOf('.') > -1)
             { e.Handled = true; }
         }
 
@@ -404,8 +401,7 @@ namespace RM
             else
             {
                 // The print choice is saved to the user settings every time a top-up is attempted.
-                Settings settings = Settings.Default;
-                settings.Imprimir = imprimir.IsChecked == true;
+                Settings.Default.Imprimir = imprimir.IsChecked == true;
                 Settings.Default.Save();
 
                 string recarga = "<Recarga>" + user.username + user.pass +
@@ -418,7 +414,7 @@ namespace RM
                     ApplicationServicesPortTypeClient proxyServiceSaldo = new ApplicationServicesPortTypeClient();
                     resultado = proxyServiceSaldo.RecargaEWSjava(recarga);
                 }
-                catch (Exception exep)
+                catch (Exception)
                 {
                     MessageBox.Show("Error de conexión!", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
@@ -437,7 +433,7 @@ namespace RM
                         PrintTicket(mensaje);
                     clear_Recargar();
                 }
-                catch (FormatException exep)
+                catch (FormatException)
                 {
                     MessageBox.Show(mensaje, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
@@ -548,7 +544,7 @@ namespace RM
 
                     resultadoVtas = proxyServiceVtas.Ventas(mensaje);
                 }
-                catch (Exception exep)
+                catch (Exception)
                 {
                     MessageBox.Show("Error de conexión!", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
@@ -576,8 +572,6 @@ namespace RM
                         }
                         else
                         {
-                            string[] delims1 = new[] { "||" };
-                            string[] nu = resultadoVtas.Split(delims1, StringSplitOptions.RemoveEmptyEntries);
                             string linea = ""; string folio = "";
                             double sum = 0.0;
                             contador = contador -1;
@@ -586,7 +580,7 @@ namespace RM
                             {
                                 // Field layout: date|amount|phone|carrier code|folio. The carrier
                                 // is sent as a single-letter code.
-                                string[] v = nu[x].Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                                string[] v = registros[x].Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                                 fech = v[0];
                                 folio = v[4];
                                 string monto = v[1];
